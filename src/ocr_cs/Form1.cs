@@ -161,7 +161,8 @@ namespace ocr_cs
                             long imgCount = mdiImages.Count;
                             // 遍历
                             // 得到ocr内容
-                            for (int i1 = 0; i1 < imgCount; i1++)
+                            // Only image j: the outer loop already walks every image.
+                            for (int i1 = j; i1 <= j; i1++)
                             {
                                 MODI.IImage img = mdiImages[i1];
                                 MODI.ILayout lay = img.Layout;
@@ -190,8 +191,8 @@ namespace ocr_cs
                                         // new line: the line so far is stored and restarted with
                                         // this text. Example: lefts 120, 160, 200 then 40 store
                                         // the first three texts as one line. Equal lefts stay on
-                                        // the same line.
-                                        if (left1 < lefttmp)
+                                        // the same line, and an empty line so far is not stored.
+                                        if (left1 < lefttmp && tmp != "")
                                         {
                                             wordsList.Add(tmp);
                                             tmp = tmp1;
@@ -202,6 +203,8 @@ namespace ocr_cs
                                             tmp = tmp + tmp1;
                                             lefttmp = left1;
                                         }
+                                        // A word's text goes in once, at its first rectangle.
+                                        tmp1 = "";
                                     }
                                 }
                                 // Stores the last line of each image; an empty tail is not stored.
@@ -244,7 +247,8 @@ namespace ocr_cs
                             long imgCount = mdiImages.Count;
                             // 遍历
                             // 得到ocr内容
-                            for (int i1 = 0; i1 < imgCount; i1++)
+                            // Only image j: the outer loop already walks every image.
+                            for (int i1 = j; i1 <= j; i1++)
                             {
                                 MODI.IImage img = mdiImages[i1];
                                 MODI.ILayout lay = img.Layout;
@@ -269,7 +273,7 @@ namespace ocr_cs
                                         long left1 = rect.Left;
                                         long right1 = rect.Right;
                                         long bottom1 = rect.Bottom;
-                                        if (left1 < lefttmp)
+                                        if (left1 < lefttmp && tmp != "")
                                         {
                                             wordsList.Add(tmp);
                                             tmp = tmp1;
@@ -280,6 +284,8 @@ namespace ocr_cs
                                             tmp = tmp + tmp1;
                                             lefttmp = left1;
                                         }
+                                        // A word's text goes in once, at its first rectangle.
+                                        tmp1 = "";
                                     }
                                 }
                                 if (tmp != "")

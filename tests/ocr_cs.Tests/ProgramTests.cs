@@ -8,21 +8,21 @@ namespace ocr_cs.Tests
 {
     /// <summary>
     /// Starts the built program as a user does, under mono and Xvfb with five arguments, on a copy
-    /// of data/book_1.tiff and data/book_3.tiff (there is no page 2).
+    /// of data/book_1.tiff and data/book_3.tiff (there is no page 2), and of data/twopages_1.tiff,
+    /// one tiff that holds both pages.
     /// </summary>
     public class ProgramTests
     {
         static readonly string Exe = Path.Combine(AppContext.BaseDirectory,
             "..", "..", "..", "..", "..", "src", "ocr_cs", "bin", "Debug", "net48", "ocr_cs.exe");
 
-        // 第1页两行，第3页两行。The empty line comes from lefttmp, which is kept from page to
-        // page: page 3's first word starts left of page 1's last one.
-        static readonly string[] Lines = { "今天天气很好", "我们去公园散步", "", "春天来了", "花开得很好" };
+        // 第1页两行，第3页两行。
+        static readonly string[] Lines = { "今天天气很好", "我们去公园散步", "春天来了", "花开得很好" };
 
         static string Book()
         {
             string dir = Directory.CreateTempSubdirectory("ocr_cs").FullName;
-            foreach (string page in new[] { "book_1.tiff", "book_3.tiff" })
+            foreach (string page in new[] { "book_1.tiff", "book_3.tiff", "twopages_1.tiff" })
                 File.Copy(Path.Combine(AppContext.BaseDirectory, "data", page), Path.Combine(dir, page));
             return Path.Combine(dir, "book");
         }
@@ -46,6 +46,10 @@ namespace ocr_cs.Tests
             File.WriteAllText(book + ".txt", "older");
             Run(book, "1", "1", "3", "0");
             Assert.Equal(Lines, File.ReadAllLines(book + ".txt"));
+            // Each image of a multi-page tiff is read once.
+            string twoPages = Path.Combine(Path.GetDirectoryName(book), "twopages");
+            Run(twoPages, "1", "1", "1", "0");
+            Assert.Equal(Lines, File.ReadAllLines(twoPages + ".txt"));
         }
 
         [Fact]
@@ -55,6 +59,9 @@ namespace ocr_cs.Tests
             Run(book, "1", "1", "3", "1");
             // Write_Into_Doc ends with one empty paragraph.
             Assert.Equal(Lines.Append(""), File.ReadAllLines(book + ".doc"));
+            string twoPages = Path.Combine(Path.GetDirectoryName(book), "twopages");
+            Run(twoPages, "1", "1", "1", "1");
+            Assert.Equal(Lines.Append(""), File.ReadAllLines(twoPages + ".doc"));
         }
 
         [Fact]
@@ -72,7 +79,7 @@ namespace ocr_cs.Tests
         {
             string book = Book();
             Run(book, "1", "1", "3");
-            Assert.Equal(2, Directory.GetFiles(Path.GetDirectoryName(book)).Length);
+            Assert.Equal(3, Directory.GetFiles(Path.GetDirectoryName(book)).Length);
         }
     }
 }
