@@ -10,7 +10,7 @@ namespace MODI
     public interface IMiRects : IEnumerable
     {
         /// <summary>
-        /// One word may have several rectangles, and Form1 appends the word's text once for each
+        /// One word may have several rectangles, and Form1 appends the word's text once, at its first
         /// rectangle.
         /// </summary>
         [DispId(0)]
