@@ -302,7 +302,7 @@ namespace ocr_cs
                 doc.Close(false);
                 Console.WriteLine(sb.ToString());
             }
-            catch (Exception exep)
+            catch (Exception)
             {
                 // On any failure the output is replaced by an empty one: the two spaces trim to an
                 // empty string before being written.
