@@ -56,7 +56,6 @@ namespace ocr_cs
             // Starts a hidden Word instance on every call. It always saves a document, a blank one
             // for an empty list, and a non-empty list ends with one empty paragraph.
             bool bResult = false;
-            int paraCnt = txts.Count;
             Object file = pathdoc;
             // 创建word对象实例
             Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application();
@@ -95,8 +94,7 @@ namespace ocr_cs
                 blankDoc.Paragraphs.Last.Range.Font.Size = 12;//字号为小四
                 blankDoc.Paragraphs.Last.Range.Text = txts[ii];//添加文本内容
                 // 尾部换行
-                object missing = System.Reflection.Missing.Value;
-                blankDoc.Paragraphs.Add(ref missing);
+                blankDoc.Paragraphs.Add(ref nothing);
                 // This applies to the whole Paragraphs collection, so it is set again on every
                 // paragraph on each pass.
                 blankDoc.Paragraphs.LineSpacing = 10f;//倍高
@@ -125,7 +123,6 @@ namespace ocr_cs
             MODI.MiLANGUAGES lang = MODI.MiLANGUAGES.miLANG_CHINESE_SIMPLIFIED;
             StringBuilder sb = new StringBuilder();
             wordsList.Clear();
-            DateTime now = DateTime.Now;
             try
             {
                 // "0" writes <path>.txt and "1" writes <path>.doc; any other value skips both
@@ -152,13 +149,9 @@ namespace ocr_cs
                         doc.Create(picName);
                         // Session中启用OCR将文件转化为MDI文档。翻译过来就是“OCR会更改原始图像”
                         doc.OCR(lang, true, true);
-                        MODI.Image image = null;
                         for (int j = 0; j < doc.Images.Count; j++)
                         {
-                            image = (MODI.Image)doc.Images[j];
-                            MODI.Layout layout = image.Layout;
                             MODI.IImages mdiImages = doc.Images;
-                            long imgCount = mdiImages.Count;
                             // 遍历
                             // 得到ocr内容
                             // Only image j: the outer loop already walks every image.
@@ -238,13 +231,9 @@ namespace ocr_cs
                         doc.Create(picName);
                         // Session中启用OCR将文件转化为MDI文档。翻译过来就是“OCR会更改原始图像”
                         doc.OCR(lang, true, true);
-                        MODI.Image image = null;
                         for (int j = 0; j < doc.Images.Count; j++)
                         {
-                            image = (MODI.Image)doc.Images[j];
-                            MODI.Layout layout = image.Layout;
                             MODI.IImages mdiImages = doc.Images;
-                            long imgCount = mdiImages.Count;
                             // 遍历
                             // 得到ocr内容
                             // Only image j: the outer loop already walks every image.
