@@ -61,9 +61,9 @@ namespace ocr_cs
             Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application();
             wordApp.Visible = false;
             // 文件若存在 删除
-            if (System.IO.File.Exists((string)file))
+            if (System.IO.File.Exists(pathdoc))
             {
-                System.IO.File.Delete((string)file);
+                System.IO.File.Delete(pathdoc);
             }
 
             // 先创建空白文档，便于word文档对象设置属性及保存
@@ -322,9 +322,9 @@ namespace ocr_cs
                     Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.Application();
                     wordApp.Visible = false;
                     // 文件若存在 删除
-                    if (System.IO.File.Exists((string)file))
+                    if (System.IO.File.Exists(outputFileName))
                     {
-                        System.IO.File.Delete((string)file);
+                        System.IO.File.Delete(outputFileName);
                     }
 
                     // 先创建空白文档，便于word文档对象设置属性及保存
