@@ -160,7 +160,7 @@ namespace ocr_cs
                                 MODI.IImage img = mdiImages[i1];
                                 MODI.ILayout lay = img.Layout;
                                 // 原始图片尺寸
-                                long left = img.PixelWidth, top = img.PixelHeight;
+                                long width = img.PixelWidth, height = img.PixelHeight;
                                 // 具体写入内容
                                 MODI.IWords words = lay.Words;
                                 string tmp = "";
@@ -242,7 +242,7 @@ namespace ocr_cs
                                 MODI.IImage img = mdiImages[i1];
                                 MODI.ILayout lay = img.Layout;
                                 // 原始图片尺寸
-                                long left = img.PixelWidth, top = img.PixelHeight;
+                                long width = img.PixelWidth, height = img.PixelHeight;
                                 // 具体写入内容
                                 MODI.IWords words = lay.Words;
                                 string tmp = "";
