@@ -97,7 +97,7 @@ namespace MODI
     {
     }
 
-    public class ImageClass : Image
+    public class ImageClass : IImage
     {
         internal LayoutClass layout = new LayoutClass();
 
