@@ -10,8 +10,8 @@ namespace MODI
     public interface IMiRects : IEnumerable
     {
         /// <summary>
-        /// One word may have several rectangles, and Form1 appends the word's text once, at its first
-        /// rectangle.
+        /// One word may have several rectangles, and Form1 appends the word's text once, at its
+        /// first rectangle.
         /// </summary>
         [DispId(0)]
         dynamic this[[In] int Index] { [return: MarshalAs(UnmanagedType.IDispatch)] [DispId(0)] get; }
